@@ -1,0 +1,23 @@
+using System.ComponentModel.Composition;
+using NationalInstruments.MetaDiagram.SourceModel;
+using NationalInstruments.HighSpeedDigital.SystemDesign.SystemModel;
+using NationalInstruments.SourceModel;
+using NationalInstruments.SystemDiagram.Design;
+using NationalInstruments.SystemDiagram.SourceModel;
+
+namespace NationalInstruments.HighSpeedDigital.SystemDesign.SystemDiagram
+{
+    /// <summary>
+    /// Weight 0.03 places this item after the 6551 in the desktop digital palette. Its icons come
+    /// from pack URIs bound to this assembly's resource paths, and the toggle controls whether it
+    /// appears.
+    /// </summary>
+    [WithPaletteDisplayInfoMetadata(typeof(NIPCI6552DisplayInfo), "NI_PCI_6552", SmallIconPath = "pack://application:,,,/NationalInstruments.HighSpeedDigital.SystemDesign.Plugin;component/Resources/NineGridImages/HsdioModule_16x16.xml", PaletteIconPath = "pack://application:,,,/NationalInstruments.HighSpeedDigital.SystemDesign.Plugin;component/Resources/NineGridImages/HsdioModule_40x40.xml", ParentCategory = typeof(DesktopDigitalInstrumentsPaletteCategory), Weight = 0.03)]
+    [WithDiagramIconsMetadata(SearchIconPath = "pack://application:,,,/NationalInstruments.HighSpeedDigital.SystemDesign.Plugin;component/Resources/NineGridImages/HsdioModule_40x40.xml", PartsViewIconPath = "pack://application:,,,/NationalInstruments.HighSpeedDigital.SystemDesign.Plugin;component/Resources/NineGridImages/HsdioModule_24x24.xml", IconViewIconPath = "pack://application:,,,/NationalInstruments.HighSpeedDigital.SystemDesign.Plugin;component/Resources/NineGridImages/HsdioModule_40x40.xml")]
+    [WithContextHelpMetadata("PCI-6552", "Model")]
+    [AddMetadataToCatalog(typeof(NIPCI6552DisplayInfo))]
+    [PartMetadata("RequiredFeatureToggle", "HighSpeedDigital.FeatureToggle.HighSpeedDigitalSupport")]
+    public class NIPCI6552DisplayInfo : ICatalogMetadataAddendum<NIPCI6552CatalogItem>
+    {
+    }
+}
