@@ -1,0 +1,5 @@
+using System.Reflection;
+using NationalInstruments.Internal;
+
+[assembly: AssemblyVersion(NIAssemblyInfo.Version)]
+[assembly: AssemblyFileVersion(NIAssemblyInfo.FileVersion)]
