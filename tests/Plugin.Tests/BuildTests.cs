@@ -1,5 +1,10 @@
-using NationalInstruments.HighSpeedDigital.SystemDesign.SystemModel;
+using System;
+using System.ComponentModel.Composition.Hosting;
+using System.Linq;
+using System.Xml.Linq;
+using NationalInstruments.Desktop.SystemModel;
 using NationalInstruments.Pxi.SystemModel;
+using NationalInstruments.SourceModel.Persistence;
 using NationalInstruments.SystemModel;
 using Xunit;
 
@@ -7,34 +12,29 @@ namespace Plugin.Tests
 {
     public class BuildTests
     {
-        private static BuiltProcess Build(ICatalogItemExport item)
+        [Theory]
+        [InlineData(typeof(DesktopConnectorDefinitionCatalogItem), "Hsdio.HsdioDesktopModuleDAQmx", "Digital Waveform Device", true)]
+        [InlineData(typeof(PxiHybridConnectorCatalogItem), "Hsdio.HsdioPxiModuleDAQmx", "PXI Digital Waveform Instrument", true)]
+        [InlineData(typeof(PxiePeripheralConnectorCatalogItem), "Hsdio.HsdioPxiModuleDAQmx", "PXI Digital Waveform Instrument", false)]
+        public void EveryBoardOfAFormFactorBuildsItsRoot(Type slot, string kind, string name, bool selfCalibration)
         {
-            var builder = new CatalogItemBuilder();
-            item.Build(builder);
-            return builder.Root;
-        }
+            using CompositionContainer container = PluginHost.Compose();
+            string schemaNamespace = container.GetExportedValue<NamespaceSchema>().NamespaceName;
+            var boards = container.GetExportedValues<ICatalogItemExport>().Where(item => PluginHost.Attribute<WithModuleMetadataAttribute>(item).ConnectorCatalogItemType == slot).ToList();
 
-        [Fact]
-        public void EachFormFactorBuildsItsRoot()
-        {
-            BuiltProcess pci = Build(new NIPCI6541CatalogItem());
-            Assert.Equal(HsdioDesktopModuleDAQmxKind.Name, pci.Kind);
-            Assert.Equal(("Digital Waveform Device", "NIPCI6541"), (pci.Name, pci.CatalogItemName));
-            Assert.Equal(HardwareIdentifier.AccessoryType.Device, pci.AccessoryType);
-            Assert.Equal(true, pci.Values[DiscoverySymbols.SupportsSelfCalibration]);
-
-            BuiltProcess pxi = Build(new NIPXI6541CatalogItem());
-            Assert.Equal(HsdioPxiModuleDAQmxKind.Name, pxi.Kind);
-            Assert.Equal(("PXI Digital Waveform Instrument", "NIPXI6541"), (pxi.Name, pxi.CatalogItemName));
-            Assert.Equal(typeof(PxiHybridConnectorCatalogItem), Assert.Single(pxi.Connectors).ConnectorCatalogItemType);
-            Assert.Equal(true, pxi.Values[DiscoverySymbols.SupportsSelfCalibration]);
-
-            BuiltProcess pxie = Build(new NIPXIe6548CatalogItem());
-            Assert.Equal(HsdioPxiModuleDAQmxKind.Name, pxie.Kind);
-            Assert.Equal(typeof(PxiePeripheralConnectorCatalogItem), Assert.Single(pxie.Connectors).ConnectorCatalogItemType);
-            Assert.Equal(false, pxie.Values[DiscoverySymbols.SupportsSelfCalibration]);
-            Assert.Equal(1, pxie.Values[DiscoverySymbols.SupportedResetModes]);
-            Assert.Equal(1, pxie.Values[DiscoverySymbols.SupportedSelfTestModes]);
+            Assert.Equal(6, boards.Count);
+            foreach (ICatalogItemExport board in boards)
+            {
+                var xname = (XName)PluginHost.StaticName(board.GetType());
+                BuiltProcess root = PluginHost.Build(board);
+                Assert.Equal((schemaNamespace, xname.LocalName), (xname.NamespaceName, root.CatalogItemName));
+                Assert.Equal((kind, schemaNamespace, name), (root.Kind.Name, root.Kind.NamespaceName, root.Name));
+                Assert.Equal(slot, Assert.Single(root.Connectors).ConnectorCatalogItemType);
+                Assert.Equal(slot == typeof(DesktopConnectorDefinitionCatalogItem) ? HardwareIdentifier.AccessoryType.Device : null, root.AccessoryType);
+                Assert.Equal(1, root.Values[DiscoverySymbols.SupportedResetModes]);
+                Assert.Equal(1, root.Values[DiscoverySymbols.SupportedSelfTestModes]);
+                Assert.Equal(selfCalibration, root.Values[DiscoverySymbols.SupportsSelfCalibration]);
+            }
         }
     }
 }
