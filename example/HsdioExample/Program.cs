@@ -124,11 +124,16 @@ namespace HsdioExample
             return packUri.StartsWith(prefix, StringComparison.Ordinal) && plugin.GetManifestResourceInfo(packUri.Substring(prefix.Length)) != null;
         }
 
+        private static IEnumerable<Type> ExportedKinds(CompositionContainer container)
+        {
+            return container.GetExportedValues<object>(ExportKindAttribute.KindContract).Select(value => value.GetType()).OrderBy(type => type.Name);
+        }
+
         private static void PrintKindsAndSchemas(CompositionContainer container)
         {
             Console.WriteLine();
             Console.WriteLine("Kinds:");
-            foreach (Type kind in container.GetExportedValues<object>(ExportKindAttribute.KindContract).Select(value => value.GetType()).OrderBy(type => type.Name))
+            foreach (Type kind in ExportedKinds(container))
             {
                 Console.WriteLine($"  {kind.Name} (a {kind.BaseType.Name}): {kind.GetField("Name", BindingFlags.Public | BindingFlags.Static | BindingFlags.DeclaredOnly).GetValue(null)}");
             }
@@ -154,7 +159,7 @@ namespace HsdioExample
                 Console.WriteLine($"  service builder {builder.GetType().Name} for {builder.GetType().GetCustomAttribute<ProcessServiceBuilderAttribute>().NamespaceName}");
                 builder.Build(helper);
             }
-            foreach (Type kind in container.GetExportedValues<object>(ExportKindAttribute.KindContract).Select(value => value.GetType()).OrderBy(type => type.Name))
+            foreach (Type kind in ExportedKinds(container))
             {
                 RequiredSoftwareService[] services = helper.GetServices<RequiredSoftwareService>(kind).ToArray();
                 Console.WriteLine($"  {kind.Name}: {(services.Length == 0 ? "none registered" : services.Length + " service(s)")}");

@@ -19,7 +19,7 @@ namespace NationalInstruments.DynamicProperties
         /// <exception cref="FormatException">The string has another form.</exception>
         public static Version Parse(string version)
         {
-            Match match = _readableVersion.Match(version ?? string.Empty);
+            Match match = _readableVersion.Match(version);
             if (!match.Success)
             {
                 throw new FormatException($"'{version}' is not a version such as 5.1.0f0.");
