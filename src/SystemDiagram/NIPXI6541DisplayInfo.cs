@@ -1,6 +1,7 @@
 using System.ComponentModel.Composition;
 using NationalInstruments.MetaDiagram.SourceModel;
 using NationalInstruments.HighSpeedDigital.SystemDesign.SystemModel;
+using NationalInstruments.Restricted.FeatureToggles;
 using NationalInstruments.SourceModel;
 using NationalInstruments.SystemDiagram.Design;
 using NationalInstruments.SystemDiagram.SourceModel;
@@ -16,7 +17,7 @@ namespace NationalInstruments.HighSpeedDigital.SystemDesign.SystemDiagram
     [WithDiagramIconsMetadata(SearchIconPath = "pack://application:,,,/NationalInstruments.HighSpeedDigital.SystemDesign.Plugin;component/Resources/NineGridImages/HsdioModule_40x40.xml", PartsViewIconPath = "pack://application:,,,/NationalInstruments.HighSpeedDigital.SystemDesign.Plugin;component/Resources/NineGridImages/HsdioModule_24x24.xml", IconViewIconPath = "pack://application:,,,/NationalInstruments.HighSpeedDigital.SystemDesign.Plugin;component/Resources/NineGridImages/HsdioModule_40x40.xml")]
     [WithContextHelpMetadata("PXI-6541", "Model")]
     [AddMetadataToCatalog(typeof(NIPXI6541DisplayInfo))]
-    [PartMetadata("RequiredFeatureToggle", "HighSpeedDigital.FeatureToggle.HighSpeedDigitalSupport")]
+    [PartMetadata("RequiredFeatureToggle", HighSpeedDigitalFeatureToggles.HighSpeedDigitalSupport)]
     public class NIPXI6541DisplayInfo : ICatalogMetadataAddendum<NIPXI6541CatalogItem>
     {
     }

@@ -5,6 +5,7 @@ using NationalInstruments.HighSpeedDigital.SystemDesign.SystemManagement;
 using NationalInstruments.HighSpeedDigital.SystemDesign.SystemModel;
 using NationalInstruments.MetaDiagram.Design;
 using NationalInstruments.MetaDiagram.SourceModel;
+using NationalInstruments.Restricted.FeatureToggles;
 using NationalInstruments.Shell;
 using NationalInstruments.SourceModel;
 using NationalInstruments.SystemDiagram.Design;
@@ -24,7 +25,7 @@ namespace NationalInstruments.HighSpeedDigital.SystemDesign.SystemDiagram;
 [WithPaletteDisplayInfoMetadata(typeof(NIPXI6552DisplayInfo), "NI_PXI_6552", SmallIconPath = "pack://application:,,,/NationalInstruments.HighSpeedDigital.SystemDesign.Plugin;component/Resources/NineGridImages/HsdioModule_16x16.xml", PaletteIconPath = "pack://application:,,,/NationalInstruments.HighSpeedDigital.SystemDesign.Plugin;component/Resources/NineGridImages/HsdioModule_40x40.xml", ParentCategory = typeof(PxiDigitalInstrumentsPaletteCategory), Weight = 0.09)]
 [WithDiagramIconsMetadata(SearchIconPath = "pack://application:,,,/NationalInstruments.HighSpeedDigital.SystemDesign.Plugin;component/Resources/NineGridImages/HsdioModule_40x40.xml", PartsViewIconPath = "pack://application:,,,/NationalInstruments.HighSpeedDigital.SystemDesign.Plugin;component/Resources/NineGridImages/HsdioModule_24x24.xml", IconViewIconPath = "pack://application:,,,/NationalInstruments.HighSpeedDigital.SystemDesign.Plugin;component/Resources/NineGridImages/HsdioModule_40x40.xml")]
 [WithContextHelpMetadata("PXI-6552", "Model")]
-[PartMetadata("RequiredFeatureToggle", "HighSpeedDigital.FeatureToggle.HighSpeedDigitalSupport")]
+[PartMetadata("RequiredFeatureToggle", HighSpeedDigitalFeatureToggles.HighSpeedDigitalSupport)]
 public class NIPXI6552DisplayInfo : ICatalogMetadataAddendum<NIPXI6552CatalogItem>, ICatalogMetadataAddendum
 {
 }
@@ -36,7 +37,7 @@ public class NIPXI6552DisplayInfo : ICatalogMetadataAddendum<NIPXI6552CatalogIte
 [WithPaletteDisplayInfoMetadata(typeof(NIPXI6561DisplayInfo), "NI_PXI_6561", SmallIconPath = "pack://application:,,,/NationalInstruments.HighSpeedDigital.SystemDesign.Plugin;component/Resources/NineGridImages/HsdioModule_16x16.xml", PaletteIconPath = "pack://application:,,,/NationalInstruments.HighSpeedDigital.SystemDesign.Plugin;component/Resources/NineGridImages/HsdioModule_40x40.xml", ParentCategory = typeof(PxiDigitalInstrumentsPaletteCategory), Weight = 0.1)]
 [WithDiagramIconsMetadata(SearchIconPath = "pack://application:,,,/NationalInstruments.HighSpeedDigital.SystemDesign.Plugin;component/Resources/NineGridImages/HsdioModule_40x40.xml", PartsViewIconPath = "pack://application:,,,/NationalInstruments.HighSpeedDigital.SystemDesign.Plugin;component/Resources/NineGridImages/HsdioModule_24x24.xml", IconViewIconPath = "pack://application:,,,/NationalInstruments.HighSpeedDigital.SystemDesign.Plugin;component/Resources/NineGridImages/HsdioModule_40x40.xml")]
 [WithContextHelpMetadata("PXI-6561", "Model")]
-[PartMetadata("RequiredFeatureToggle", "HighSpeedDigital.FeatureToggle.HighSpeedDigitalSupport")]
+[PartMetadata("RequiredFeatureToggle", HighSpeedDigitalFeatureToggles.HighSpeedDigitalSupport)]
 public class NIPXI6561DisplayInfo : ICatalogMetadataAddendum<NIPXI6561CatalogItem>, ICatalogMetadataAddendum
 {
 }
@@ -48,7 +49,7 @@ public class NIPXI6561DisplayInfo : ICatalogMetadataAddendum<NIPXI6561CatalogIte
 [WithPaletteDisplayInfoMetadata(typeof(NIPXI6562DisplayInfo), "NI_PXI_6562", SmallIconPath = "pack://application:,,,/NationalInstruments.HighSpeedDigital.SystemDesign.Plugin;component/Resources/NineGridImages/HsdioModule_16x16.xml", PaletteIconPath = "pack://application:,,,/NationalInstruments.HighSpeedDigital.SystemDesign.Plugin;component/Resources/NineGridImages/HsdioModule_40x40.xml", ParentCategory = typeof(PxiDigitalInstrumentsPaletteCategory), Weight = 0.11)]
 [WithDiagramIconsMetadata(SearchIconPath = "pack://application:,,,/NationalInstruments.HighSpeedDigital.SystemDesign.Plugin;component/Resources/NineGridImages/HsdioModule_40x40.xml", PartsViewIconPath = "pack://application:,,,/NationalInstruments.HighSpeedDigital.SystemDesign.Plugin;component/Resources/NineGridImages/HsdioModule_24x24.xml", IconViewIconPath = "pack://application:,,,/NationalInstruments.HighSpeedDigital.SystemDesign.Plugin;component/Resources/NineGridImages/HsdioModule_40x40.xml")]
 [WithContextHelpMetadata("PXI-6562", "Model")]
-[PartMetadata("RequiredFeatureToggle", "HighSpeedDigital.FeatureToggle.HighSpeedDigitalSupport")]
+[PartMetadata("RequiredFeatureToggle", HighSpeedDigitalFeatureToggles.HighSpeedDigitalSupport)]
 public class NIPXI6562DisplayInfo : ICatalogMetadataAddendum<NIPXI6562CatalogItem>, ICatalogMetadataAddendum
 {
 }
@@ -60,7 +61,7 @@ public class NIPXI6562DisplayInfo : ICatalogMetadataAddendum<NIPXI6562CatalogIte
 [WithPaletteDisplayInfoMetadata(typeof(NIPXIe6544DisplayInfo), "NI_PXIe_6544", SmallIconPath = "pack://application:,,,/NationalInstruments.HighSpeedDigital.SystemDesign.Plugin;component/Resources/NineGridImages/HsdioModule_16x16.xml", PaletteIconPath = "pack://application:,,,/NationalInstruments.HighSpeedDigital.SystemDesign.Plugin;component/Resources/NineGridImages/HsdioModule_40x40.xml", ParentCategory = typeof(PxiDigitalInstrumentsPaletteCategory), Weight = 0.12)]
 [WithDiagramIconsMetadata(SearchIconPath = "pack://application:,,,/NationalInstruments.HighSpeedDigital.SystemDesign.Plugin;component/Resources/NineGridImages/HsdioModule_40x40.xml", PartsViewIconPath = "pack://application:,,,/NationalInstruments.HighSpeedDigital.SystemDesign.Plugin;component/Resources/NineGridImages/HsdioModule_24x24.xml", IconViewIconPath = "pack://application:,,,/NationalInstruments.HighSpeedDigital.SystemDesign.Plugin;component/Resources/NineGridImages/HsdioModule_40x40.xml")]
 [WithContextHelpMetadata("PXIe-6544", "Model")]
-[PartMetadata("RequiredFeatureToggle", "HighSpeedDigital.FeatureToggle.HighSpeedDigitalSupport")]
+[PartMetadata("RequiredFeatureToggle", HighSpeedDigitalFeatureToggles.HighSpeedDigitalSupport)]
 public class NIPXIe6544DisplayInfo : ICatalogMetadataAddendum<NIPXIe6544CatalogItem>, ICatalogMetadataAddendum
 {
 }
@@ -72,7 +73,7 @@ public class NIPXIe6544DisplayInfo : ICatalogMetadataAddendum<NIPXIe6544CatalogI
 [WithPaletteDisplayInfoMetadata(typeof(NIPXIe6545DisplayInfo), "NI_PXIe_6545", SmallIconPath = "pack://application:,,,/NationalInstruments.HighSpeedDigital.SystemDesign.Plugin;component/Resources/NineGridImages/HsdioModule_16x16.xml", PaletteIconPath = "pack://application:,,,/NationalInstruments.HighSpeedDigital.SystemDesign.Plugin;component/Resources/NineGridImages/HsdioModule_40x40.xml", ParentCategory = typeof(PxiDigitalInstrumentsPaletteCategory), Weight = 0.13)]
 [WithDiagramIconsMetadata(SearchIconPath = "pack://application:,,,/NationalInstruments.HighSpeedDigital.SystemDesign.Plugin;component/Resources/NineGridImages/HsdioModule_40x40.xml", PartsViewIconPath = "pack://application:,,,/NationalInstruments.HighSpeedDigital.SystemDesign.Plugin;component/Resources/NineGridImages/HsdioModule_24x24.xml", IconViewIconPath = "pack://application:,,,/NationalInstruments.HighSpeedDigital.SystemDesign.Plugin;component/Resources/NineGridImages/HsdioModule_40x40.xml")]
 [WithContextHelpMetadata("PXIe-6545", "Model")]
-[PartMetadata("RequiredFeatureToggle", "HighSpeedDigital.FeatureToggle.HighSpeedDigitalSupport")]
+[PartMetadata("RequiredFeatureToggle", HighSpeedDigitalFeatureToggles.HighSpeedDigitalSupport)]
 public class NIPXIe6545DisplayInfo : ICatalogMetadataAddendum<NIPXIe6545CatalogItem>, ICatalogMetadataAddendum
 {
 }
@@ -84,7 +85,7 @@ public class NIPXIe6545DisplayInfo : ICatalogMetadataAddendum<NIPXIe6545CatalogI
 [WithPaletteDisplayInfoMetadata(typeof(NIPXIe6547DisplayInfo), "NI_PXIe_6547", SmallIconPath = "pack://application:,,,/NationalInstruments.HighSpeedDigital.SystemDesign.Plugin;component/Resources/NineGridImages/HsdioModule_16x16.xml", PaletteIconPath = "pack://application:,,,/NationalInstruments.HighSpeedDigital.SystemDesign.Plugin;component/Resources/NineGridImages/HsdioModule_40x40.xml", ParentCategory = typeof(PxiDigitalInstrumentsPaletteCategory), Weight = 0.14)]
 [WithDiagramIconsMetadata(SearchIconPath = "pack://application:,,,/NationalInstruments.HighSpeedDigital.SystemDesign.Plugin;component/Resources/NineGridImages/HsdioModule_40x40.xml", PartsViewIconPath = "pack://application:,,,/NationalInstruments.HighSpeedDigital.SystemDesign.Plugin;component/Resources/NineGridImages/HsdioModule_24x24.xml", IconViewIconPath = "pack://application:,,,/NationalInstruments.HighSpeedDigital.SystemDesign.Plugin;component/Resources/NineGridImages/HsdioModule_40x40.xml")]
 [WithContextHelpMetadata("PXIe-6547", "Model")]
-[PartMetadata("RequiredFeatureToggle", "HighSpeedDigital.FeatureToggle.HighSpeedDigitalSupport")]
+[PartMetadata("RequiredFeatureToggle", HighSpeedDigitalFeatureToggles.HighSpeedDigitalSupport)]
 public class NIPXIe6547DisplayInfo : ICatalogMetadataAddendum<NIPXIe6547CatalogItem>, ICatalogMetadataAddendum
 {
 }
@@ -96,7 +97,7 @@ public class NIPXIe6547DisplayInfo : ICatalogMetadataAddendum<NIPXIe6547CatalogI
 [WithPaletteDisplayInfoMetadata(typeof(NIPXIe6548DisplayInfo), "NI_PXIe_6548", SmallIconPath = "pack://application:,,,/NationalInstruments.HighSpeedDigital.SystemDesign.Plugin;component/Resources/NineGridImages/HsdioModule_16x16.xml", PaletteIconPath = "pack://application:,,,/NationalInstruments.HighSpeedDigital.SystemDesign.Plugin;component/Resources/NineGridImages/HsdioModule_40x40.xml", ParentCategory = typeof(PxiDigitalInstrumentsPaletteCategory), Weight = 0.15)]
 [WithDiagramIconsMetadata(SearchIconPath = "pack://application:,,,/NationalInstruments.HighSpeedDigital.SystemDesign.Plugin;component/Resources/NineGridImages/HsdioModule_40x40.xml", PartsViewIconPath = "pack://application:,,,/NationalInstruments.HighSpeedDigital.SystemDesign.Plugin;component/Resources/NineGridImages/HsdioModule_24x24.xml", IconViewIconPath = "pack://application:,,,/NationalInstruments.HighSpeedDigital.SystemDesign.Plugin;component/Resources/NineGridImages/HsdioModule_40x40.xml")]
 [WithContextHelpMetadata("PXIe-6548", "Model")]
-[PartMetadata("RequiredFeatureToggle", "HighSpeedDigital.FeatureToggle.HighSpeedDigitalSupport")]
+[PartMetadata("RequiredFeatureToggle", HighSpeedDigitalFeatureToggles.HighSpeedDigitalSupport)]
 public class NIPXIe6548DisplayInfo : ICatalogMetadataAddendum<NIPXIe6548CatalogItem>, ICatalogMetadataAddendum
 {
 }
@@ -108,7 +109,7 @@ public class NIPXIe6548DisplayInfo : ICatalogMetadataAddendum<NIPXIe6548CatalogI
 [WithPaletteDisplayInfoMetadata(typeof(NIPXIe6555DisplayInfo), "NI_PXIe_6555", SmallIconPath = "pack://application:,,,/NationalInstruments.HighSpeedDigital.SystemDesign.Plugin;component/Resources/NineGridImages/HsdioModule_16x16.xml", PaletteIconPath = "pack://application:,,,/NationalInstruments.HighSpeedDigital.SystemDesign.Plugin;component/Resources/NineGridImages/HsdioModule_40x40.xml", ParentCategory = typeof(PxiDigitalInstrumentsPaletteCategory), Weight = 0.16)]
 [WithDiagramIconsMetadata(SearchIconPath = "pack://application:,,,/NationalInstruments.HighSpeedDigital.SystemDesign.Plugin;component/Resources/NineGridImages/HsdioModule_40x40.xml", PartsViewIconPath = "pack://application:,,,/NationalInstruments.HighSpeedDigital.SystemDesign.Plugin;component/Resources/NineGridImages/HsdioModule_24x24.xml", IconViewIconPath = "pack://application:,,,/NationalInstruments.HighSpeedDigital.SystemDesign.Plugin;component/Resources/NineGridImages/HsdioModule_40x40.xml")]
 [WithContextHelpMetadata("PXIe-6555", "Model")]
-[PartMetadata("RequiredFeatureToggle", "HighSpeedDigital.FeatureToggle.HighSpeedDigitalSupport")]
+[PartMetadata("RequiredFeatureToggle", HighSpeedDigitalFeatureToggles.HighSpeedDigitalSupport)]
 public class NIPXIe6555DisplayInfo : ICatalogMetadataAddendum<NIPXIe6555CatalogItem>, ICatalogMetadataAddendum
 {
 }
@@ -121,7 +122,7 @@ public class NIPXIe6555DisplayInfo : ICatalogMetadataAddendum<NIPXIe6555CatalogI
 [WithPaletteDisplayInfoMetadata(typeof(NIPXIe6556DisplayInfo), "NI_PXIe_6556", SmallIconPath = "pack://application:,,,/NationalInstruments.HighSpeedDigital.SystemDesign.Plugin;component/Resources/NineGridImages/HsdioModule_16x16.xml", PaletteIconPath = "pack://application:,,,/NationalInstruments.HighSpeedDigital.SystemDesign.Plugin;component/Resources/NineGridImages/HsdioModule_40x40.xml", ParentCategory = typeof(PxiDigitalInstrumentsPaletteCategory), Weight = 0.17)]
 [WithDiagramIconsMetadata(SearchIconPath = "pack://application:,,,/NationalInstruments.HighSpeedDigital.SystemDesign.Plugin;component/Resources/NineGridImages/HsdioModule_40x40.xml", PartsViewIconPath = "pack://application:,,,/NationalInstruments.HighSpeedDigital.SystemDesign.Plugin;component/Resources/NineGridImages/HsdioModule_24x24.xml", IconViewIconPath = "pack://application:,,,/NationalInstruments.HighSpeedDigital.SystemDesign.Plugin;component/Resources/NineGridImages/HsdioModule_40x40.xml")]
 [WithContextHelpMetadata("PXIe-6556", "Model")]
-[PartMetadata("RequiredFeatureToggle", "HighSpeedDigital.FeatureToggle.HighSpeedDigitalSupport")]
+[PartMetadata("RequiredFeatureToggle", HighSpeedDigitalFeatureToggles.HighSpeedDigitalSupport)]
 public class NIPXIe6556DisplayInfo : ICatalogMetadataAddendum<NIPXIe6556CatalogItem>, ICatalogMetadataAddendum
 {
 }
@@ -181,7 +182,7 @@ internal class HsdioPushCommandContent : PushCommandContent
 /// it, so it should hold no per-process state.
 /// </summary>
 [PartCreationPolicy(CreationPolicy.Shared)]
-[ProcessServiceBuilder("http://www.ni.com/Hsdio.SystemDesign.plugin/SystemModel")]
+[ProcessServiceBuilder(HsdioSystemModelNamespaceSchema.ParsableNamespaceName)]
 public class HsdioServiceBuilder : IProcessServiceBuilder
 {
     public void Build(IProcessServiceBuilderHelper helper)

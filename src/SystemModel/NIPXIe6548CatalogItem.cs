@@ -1,4 +1,5 @@
 using NationalInstruments.Pxi.SystemModel;
+using NationalInstruments.Restricted.FeatureToggles;
 using NationalInstruments.SourceModel;
 using NationalInstruments.SourceModel.Persistence;
 using NationalInstruments.SystemManagement;
@@ -19,7 +20,7 @@ namespace NationalInstruments.HighSpeedDigital.SystemDesign.SystemModel
     [WithHardwareDetectionMetadata(HardwareDetection.Supported)]
     [WithPlatformSupportMetadata(PlatformSupportType.DesktopHosted | PlatformSupportType.LinuxHost)]
     [ExportItemToCatalog(typeof(NIPXIe6548CatalogItem))]
-    [PartMetadata("RequiredFeatureToggle", "HighSpeedDigital.FeatureToggle.HighSpeedDigitalSupport")]
+    [PartMetadata("RequiredFeatureToggle", HighSpeedDigitalFeatureToggles.HighSpeedDigitalSupport)]
     public class NIPXIe6548CatalogItem : ICatalogItemExport<HsdioPxiModuleDAQmxKind>
     {
         /// <summary>

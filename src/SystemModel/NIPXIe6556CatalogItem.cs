@@ -1,4 +1,5 @@
 using NationalInstruments.Pxi.SystemModel;
+using NationalInstruments.Restricted.FeatureToggles;
 using NationalInstruments.SourceModel;
 using NationalInstruments.SourceModel.Persistence;
 using NationalInstruments.SystemManagement;
@@ -18,7 +19,7 @@ namespace NationalInstruments.HighSpeedDigital.SystemDesign.SystemModel
     [WithHardwareDetectionMetadata(HardwareDetection.Supported)]
     [WithPlatformSupportMetadata(PlatformSupportType.DesktopHosted | PlatformSupportType.LinuxHost)]
     [ExportItemToCatalog(typeof(NIPXIe6556CatalogItem))]
-    [PartMetadata("RequiredFeatureToggle", "HighSpeedDigital.FeatureToggle.HighSpeedDigitalSupport")]
+    [PartMetadata("RequiredFeatureToggle", HighSpeedDigitalFeatureToggles.HighSpeedDigitalSupport)]
     public class NIPXIe6556CatalogItem : ICatalogItemExport<HsdioPxiModuleDAQmxKind>
     {
         /// <summary>

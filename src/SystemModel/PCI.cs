@@ -25,7 +25,7 @@ namespace NationalInstruments.HighSpeedDigital.SystemDesign.SystemModel
         /// XML name of this catalog item; the local part must match the catalog item name passed to
         /// the builder in Build.
         /// </summary>
-        public static readonly XName Name = XName.Get("NIPCI6551", "http://www.ni.com/Hsdio.SystemDesign.plugin/SystemModel");
+        public static readonly XName Name = XName.Get("NIPCI6551", HsdioSystemModelNamespaceSchema.ParsableNamespaceName);
         public void Build(ICatalogItemBuilder builder)
         {
             // The item name string here must stay equal to the local part of Name.
@@ -51,7 +51,7 @@ namespace NationalInstruments.HighSpeedDigital.SystemDesign.SystemModel
         /// XML name of this catalog item; the local part must match the catalog item name passed to
         /// the builder in Build.
         /// </summary>
-        public static readonly XName Name = XName.Get("NIPCI6552", "http://www.ni.com/Hsdio.SystemDesign.plugin/SystemModel");
+        public static readonly XName Name = XName.Get("NIPCI6552", HsdioSystemModelNamespaceSchema.ParsableNamespaceName);
         public void Build(ICatalogItemBuilder builder)
         {
             // The item name string here must stay equal to the local part of Name.
@@ -76,7 +76,7 @@ namespace NationalInstruments.HighSpeedDigital.SystemDesign.SystemModel
         /// XML name of this catalog item; the local part must match the catalog item name passed to
         /// the builder in Build.
         /// </summary>
-        public static readonly XName Name = XName.Get("NIPCI6561", "http://www.ni.com/Hsdio.SystemDesign.plugin/SystemModel");
+        public static readonly XName Name = XName.Get("NIPCI6561", HsdioSystemModelNamespaceSchema.ParsableNamespaceName);
         public void Build(ICatalogItemBuilder builder)
         {
             var root = builder.BuildHsdioDesktopModule(HsdioDesktopModuleDAQmxKind.Name, "NIPCI6561");
@@ -100,7 +100,7 @@ namespace NationalInstruments.HighSpeedDigital.SystemDesign.SystemModel
         /// XML name of this catalog item; the local part must match the catalog item name passed to
         /// the builder in Build.
         /// </summary>
-        public static readonly XName Name = XName.Get("NIPCI6562", "http://www.ni.com/Hsdio.SystemDesign.plugin/SystemModel");
+        public static readonly XName Name = XName.Get("NIPCI6562", HsdioSystemModelNamespaceSchema.ParsableNamespaceName);
         public void Build(ICatalogItemBuilder builder)
         {
             var root = builder.BuildHsdioDesktopModule(HsdioDesktopModuleDAQmxKind.Name, "NIPCI6562");
@@ -124,7 +124,7 @@ namespace NationalInstruments.HighSpeedDigital.SystemDesign.SystemModel
         /// XML name of this catalog item; the local part must match the catalog item name passed to
         /// the builder in Build.
         /// </summary>
-        public static readonly XName Name = XName.Get("NIPCI6541", "http://www.ni.com/Hsdio.SystemDesign.plugin/SystemModel");
+        public static readonly XName Name = XName.Get("NIPCI6541", HsdioSystemModelNamespaceSchema.ParsableNamespaceName);
         public void Build(ICatalogItemBuilder builder)
         {
             var root = builder.BuildHsdioDesktopModule(HsdioDesktopModuleDAQmxKind.Name, "NIPCI6541");
@@ -148,7 +148,7 @@ namespace NationalInstruments.HighSpeedDigital.SystemDesign.SystemModel
         /// XML name of this catalog item; the local part must match the catalog item name passed to
         /// the builder in Build.
         /// </summary>
-        public static readonly XName Name = XName.Get("NIPCI6542", "http://www.ni.com/Hsdio.SystemDesign.plugin/SystemModel");
+        public static readonly XName Name = XName.Get("NIPCI6542", HsdioSystemModelNamespaceSchema.ParsableNamespaceName);
         public void Build(ICatalogItemBuilder builder)
         {
             var root = builder.BuildHsdioDesktopModule(HsdioDesktopModuleDAQmxKind.Name, "NIPCI6542");

@@ -25,7 +25,7 @@ namespace NationalInstruments.HighSpeedDigital.SystemDesign.SystemModel
         /// XML name of this catalog item; the local part must match the catalog item name passed to
         /// the builder in Build.
         /// </summary>
-        public static readonly XName Name = XName.Get("NIPXI6551", "http://www.ni.com/Hsdio.SystemDesign.plugin/SystemModel");
+        public static readonly XName Name = XName.Get("NIPXI6551", HsdioSystemModelNamespaceSchema.ParsableNamespaceName);
         public void Build(ICatalogItemBuilder builder)
         {
             // Uses the PXI builder; switching to the PXIe one would no longer fit the hybrid
@@ -52,7 +52,7 @@ namespace NationalInstruments.HighSpeedDigital.SystemDesign.SystemModel
         /// XML name of this catalog item; the local part must match the catalog item name passed to
         /// the builder in Build.
         /// </summary>
-        public static readonly XName Name = XName.Get("NIPXI6552", "http://www.ni.com/Hsdio.SystemDesign.plugin/SystemModel");
+        public static readonly XName Name = XName.Get("NIPXI6552", HsdioSystemModelNamespaceSchema.ParsableNamespaceName);
         public void Build(ICatalogItemBuilder builder)
         {
             var root = builder.BuildHsdioPxiModule(HsdioPxiModuleDAQmxKind.Name, "NIPXI6552");
@@ -76,7 +76,7 @@ namespace NationalInstruments.HighSpeedDigital.SystemDesign.SystemModel
         /// XML name of this catalog item; the local part must match the catalog item name passed to
         /// the builder in Build.
         /// </summary>
-        public static readonly XName Name = XName.Get("NIPXI6561", "http://www.ni.com/Hsdio.SystemDesign.plugin/SystemModel");
+        public static readonly XName Name = XName.Get("NIPXI6561", HsdioSystemModelNamespaceSchema.ParsableNamespaceName);
         public void Build(ICatalogItemBuilder builder)
         {
             var root = builder.BuildHsdioPxiModule(HsdioPxiModuleDAQmxKind.Name, "NIPXI6561");
@@ -100,7 +100,7 @@ namespace NationalInstruments.HighSpeedDigital.SystemDesign.SystemModel
         /// XML name of this catalog item; the local part must match the catalog item name passed to
         /// the builder in Build.
         /// </summary>
-        public static readonly XName Name = XName.Get("NIPXI6562", "http://www.ni.com/Hsdio.SystemDesign.plugin/SystemModel");
+        public static readonly XName Name = XName.Get("NIPXI6562", HsdioSystemModelNamespaceSchema.ParsableNamespaceName);
         public void Build(ICatalogItemBuilder builder)
         {
             var root = builder.BuildHsdioPxiModule(HsdioPxiModuleDAQmxKind.Name, "NIPXI6562");
@@ -124,7 +124,7 @@ namespace NationalInstruments.HighSpeedDigital.SystemDesign.SystemModel
         /// XML name of this catalog item; the local part must match the catalog item name passed to
         /// the builder in Build.
         /// </summary>
-        public static readonly XName Name = XName.Get("NIPXI6541", "http://www.ni.com/Hsdio.SystemDesign.plugin/SystemModel");
+        public static readonly XName Name = XName.Get("NIPXI6541", HsdioSystemModelNamespaceSchema.ParsableNamespaceName);
         public void Build(ICatalogItemBuilder builder)
         {
             var root = builder.BuildHsdioPxiModule(HsdioPxiModuleDAQmxKind.Name, "NIPXI6541");
@@ -148,7 +148,7 @@ namespace NationalInstruments.HighSpeedDigital.SystemDesign.SystemModel
         /// XML name of this catalog item; the local part must match the catalog item name passed to
         /// the builder in Build.
         /// </summary>
-        public static readonly XName Name = XName.Get("NIPXI6542", "http://www.ni.com/Hsdio.SystemDesign.plugin/SystemModel");
+        public static readonly XName Name = XName.Get("NIPXI6542", HsdioSystemModelNamespaceSchema.ParsableNamespaceName);
         public void Build(ICatalogItemBuilder builder)
         {
             var root = builder.BuildHsdioPxiModule(HsdioPxiModuleDAQmxKind.Name, "NIPXI6542");

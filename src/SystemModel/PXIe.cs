@@ -27,7 +27,7 @@ namespace NationalInstruments.HighSpeedDigital.SystemDesign.SystemModel
         /// XML name of this catalog item; the local part must match the catalog item name passed to
         /// the builder in Build.
         /// </summary>
-        public static readonly XName Name = XName.Get("NIPXIe6544", "http://www.ni.com/Hsdio.SystemDesign.plugin/SystemModel");
+        public static readonly XName Name = XName.Get("NIPXIe6544", HsdioSystemModelNamespaceSchema.ParsableNamespaceName);
         public void Build(ICatalogItemBuilder builder)
         {
             // Shares the PXI module kind but builds through the PXIe builder so the root fits the
@@ -54,7 +54,7 @@ namespace NationalInstruments.HighSpeedDigital.SystemDesign.SystemModel
         /// XML name of this catalog item; the local part must match the catalog item name passed to
         /// the builder in Build.
         /// </summary>
-        public static readonly XName Name = XName.Get("NIPXIe6545", "http://www.ni.com/Hsdio.SystemDesign.plugin/SystemModel");
+        public static readonly XName Name = XName.Get("NIPXIe6545", HsdioSystemModelNamespaceSchema.ParsableNamespaceName);
         public void Build(ICatalogItemBuilder builder)
         {
             var root = builder.BuildHsdioPxieModule(HsdioPxiModuleDAQmxKind.Name, "NIPXIe6545");
@@ -78,7 +78,7 @@ namespace NationalInstruments.HighSpeedDigital.SystemDesign.SystemModel
         /// XML name of this catalog item; the local part must match the catalog item name passed to
         /// the builder in Build.
         /// </summary>
-        public static readonly XName Name = XName.Get("NIPXIe6547", "http://www.ni.com/Hsdio.SystemDesign.plugin/SystemModel");
+        public static readonly XName Name = XName.Get("NIPXIe6547", HsdioSystemModelNamespaceSchema.ParsableNamespaceName);
         public void Build(ICatalogItemBuilder builder)
         {
             var root = builder.BuildHsdioPxieModule(HsdioPxiModuleDAQmxKind.Name, "NIPXIe6547");
