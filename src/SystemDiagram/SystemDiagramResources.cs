@@ -26,7 +26,7 @@ namespace NationalInstruments.HighSpeedDigital.SystemDesign.SystemDiagram;
 [WithDiagramIconsMetadata(SearchIconPath = "pack://application:,,,/NationalInstruments.HighSpeedDigital.SystemDesign.Plugin;component/Resources/NineGridImages/HsdioModule_40x40.xml", PartsViewIconPath = "pack://application:,,,/NationalInstruments.HighSpeedDigital.SystemDesign.Plugin;component/Resources/NineGridImages/HsdioModule_24x24.xml", IconViewIconPath = "pack://application:,,,/NationalInstruments.HighSpeedDigital.SystemDesign.Plugin;component/Resources/NineGridImages/HsdioModule_40x40.xml")]
 [WithContextHelpMetadata("PXI-6552", "Model")]
 [PartMetadata("RequiredFeatureToggle", HighSpeedDigitalFeatureToggles.HighSpeedDigitalSupport)]
-public class NIPXI6552DisplayInfo : ICatalogMetadataAddendum<NIPXI6552CatalogItem>, ICatalogMetadataAddendum
+public class NIPXI6552DisplayInfo : ICatalogMetadataAddendum<NIPXI6552CatalogItem>
 {
 }
 
@@ -38,7 +38,7 @@ public class NIPXI6552DisplayInfo : ICatalogMetadataAddendum<NIPXI6552CatalogIte
 [WithDiagramIconsMetadata(SearchIconPath = "pack://application:,,,/NationalInstruments.HighSpeedDigital.SystemDesign.Plugin;component/Resources/NineGridImages/HsdioModule_40x40.xml", PartsViewIconPath = "pack://application:,,,/NationalInstruments.HighSpeedDigital.SystemDesign.Plugin;component/Resources/NineGridImages/HsdioModule_24x24.xml", IconViewIconPath = "pack://application:,,,/NationalInstruments.HighSpeedDigital.SystemDesign.Plugin;component/Resources/NineGridImages/HsdioModule_40x40.xml")]
 [WithContextHelpMetadata("PXI-6561", "Model")]
 [PartMetadata("RequiredFeatureToggle", HighSpeedDigitalFeatureToggles.HighSpeedDigitalSupport)]
-public class NIPXI6561DisplayInfo : ICatalogMetadataAddendum<NIPXI6561CatalogItem>, ICatalogMetadataAddendum
+public class NIPXI6561DisplayInfo : ICatalogMetadataAddendum<NIPXI6561CatalogItem>
 {
 }
 
@@ -50,7 +50,7 @@ public class NIPXI6561DisplayInfo : ICatalogMetadataAddendum<NIPXI6561CatalogIte
 [WithDiagramIconsMetadata(SearchIconPath = "pack://application:,,,/NationalInstruments.HighSpeedDigital.SystemDesign.Plugin;component/Resources/NineGridImages/HsdioModule_40x40.xml", PartsViewIconPath = "pack://application:,,,/NationalInstruments.HighSpeedDigital.SystemDesign.Plugin;component/Resources/NineGridImages/HsdioModule_24x24.xml", IconViewIconPath = "pack://application:,,,/NationalInstruments.HighSpeedDigital.SystemDesign.Plugin;component/Resources/NineGridImages/HsdioModule_40x40.xml")]
 [WithContextHelpMetadata("PXI-6562", "Model")]
 [PartMetadata("RequiredFeatureToggle", HighSpeedDigitalFeatureToggles.HighSpeedDigitalSupport)]
-public class NIPXI6562DisplayInfo : ICatalogMetadataAddendum<NIPXI6562CatalogItem>, ICatalogMetadataAddendum
+public class NIPXI6562DisplayInfo : ICatalogMetadataAddendum<NIPXI6562CatalogItem>
 {
 }
 
@@ -62,7 +62,7 @@ public class NIPXI6562DisplayInfo : ICatalogMetadataAddendum<NIPXI6562CatalogIte
 [WithDiagramIconsMetadata(SearchIconPath = "pack://application:,,,/NationalInstruments.HighSpeedDigital.SystemDesign.Plugin;component/Resources/NineGridImages/HsdioModule_40x40.xml", PartsViewIconPath = "pack://application:,,,/NationalInstruments.HighSpeedDigital.SystemDesign.Plugin;component/Resources/NineGridImages/HsdioModule_24x24.xml", IconViewIconPath = "pack://application:,,,/NationalInstruments.HighSpeedDigital.SystemDesign.Plugin;component/Resources/NineGridImages/HsdioModule_40x40.xml")]
 [WithContextHelpMetadata("PXIe-6544", "Model")]
 [PartMetadata("RequiredFeatureToggle", HighSpeedDigitalFeatureToggles.HighSpeedDigitalSupport)]
-public class NIPXIe6544DisplayInfo : ICatalogMetadataAddendum<NIPXIe6544CatalogItem>, ICatalogMetadataAddendum
+public class NIPXIe6544DisplayInfo : ICatalogMetadataAddendum<NIPXIe6544CatalogItem>
 {
 }
 
@@ -74,7 +74,7 @@ public class NIPXIe6544DisplayInfo : ICatalogMetadataAddendum<NIPXIe6544CatalogI
 [WithDiagramIconsMetadata(SearchIconPath = "pack://application:,,,/NationalInstruments.HighSpeedDigital.SystemDesign.Plugin;component/Resources/NineGridImages/HsdioModule_40x40.xml", PartsViewIconPath = "pack://application:,,,/NationalInstruments.HighSpeedDigital.SystemDesign.Plugin;component/Resources/NineGridImages/HsdioModule_24x24.xml", IconViewIconPath = "pack://application:,,,/NationalInstruments.HighSpeedDigital.SystemDesign.Plugin;component/Resources/NineGridImages/HsdioModule_40x40.xml")]
 [WithContextHelpMetadata("PXIe-6545", "Model")]
 [PartMetadata("RequiredFeatureToggle", HighSpeedDigitalFeatureToggles.HighSpeedDigitalSupport)]
-public class NIPXIe6545DisplayInfo : ICatalogMetadataAddendum<NIPXIe6545CatalogItem>, ICatalogMetadataAddendum
+public class NIPXIe6545DisplayInfo : ICatalogMetadataAddendum<NIPXIe6545CatalogItem>
 {
 }
 
@@ -86,7 +86,7 @@ public class NIPXIe6545DisplayInfo : ICatalogMetadataAddendum<NIPXIe6545CatalogI
 [WithDiagramIconsMetadata(SearchIconPath = "pack://application:,,,/NationalInstruments.HighSpeedDigital.SystemDesign.Plugin;component/Resources/NineGridImages/HsdioModule_40x40.xml", PartsViewIconPath = "pack://application:,,,/NationalInstruments.HighSpeedDigital.SystemDesign.Plugin;component/Resources/NineGridImages/HsdioModule_24x24.xml", IconViewIconPath = "pack://application:,,,/NationalInstruments.HighSpeedDigital.SystemDesign.Plugin;component/Resources/NineGridImages/HsdioModule_40x40.xml")]
 [WithContextHelpMetadata("PXIe-6547", "Model")]
 [PartMetadata("RequiredFeatureToggle", HighSpeedDigitalFeatureToggles.HighSpeedDigitalSupport)]
-public class NIPXIe6547DisplayInfo : ICatalogMetadataAddendum<NIPXIe6547CatalogItem>, ICatalogMetadataAddendum
+public class NIPXIe6547DisplayInfo : ICatalogMetadataAddendum<NIPXIe6547CatalogItem>
 {
 }
 
@@ -98,7 +98,7 @@ public class NIPXIe6547DisplayInfo : ICatalogMetadataAddendum<NIPXIe6547CatalogI
 [WithDiagramIconsMetadata(SearchIconPath = "pack://application:,,,/NationalInstruments.HighSpeedDigital.SystemDesign.Plugin;component/Resources/NineGridImages/HsdioModule_40x40.xml", PartsViewIconPath = "pack://application:,,,/NationalInstruments.HighSpeedDigital.SystemDesign.Plugin;component/Resources/NineGridImages/HsdioModule_24x24.xml", IconViewIconPath = "pack://application:,,,/NationalInstruments.HighSpeedDigital.SystemDesign.Plugin;component/Resources/NineGridImages/HsdioModule_40x40.xml")]
 [WithContextHelpMetadata("PXIe-6548", "Model")]
 [PartMetadata("RequiredFeatureToggle", HighSpeedDigitalFeatureToggles.HighSpeedDigitalSupport)]
-public class NIPXIe6548DisplayInfo : ICatalogMetadataAddendum<NIPXIe6548CatalogItem>, ICatalogMetadataAddendum
+public class NIPXIe6548DisplayInfo : ICatalogMetadataAddendum<NIPXIe6548CatalogItem>
 {
 }
 
@@ -110,7 +110,7 @@ public class NIPXIe6548DisplayInfo : ICatalogMetadataAddendum<NIPXIe6548CatalogI
 [WithDiagramIconsMetadata(SearchIconPath = "pack://application:,,,/NationalInstruments.HighSpeedDigital.SystemDesign.Plugin;component/Resources/NineGridImages/HsdioModule_40x40.xml", PartsViewIconPath = "pack://application:,,,/NationalInstruments.HighSpeedDigital.SystemDesign.Plugin;component/Resources/NineGridImages/HsdioModule_24x24.xml", IconViewIconPath = "pack://application:,,,/NationalInstruments.HighSpeedDigital.SystemDesign.Plugin;component/Resources/NineGridImages/HsdioModule_40x40.xml")]
 [WithContextHelpMetadata("PXIe-6555", "Model")]
 [PartMetadata("RequiredFeatureToggle", HighSpeedDigitalFeatureToggles.HighSpeedDigitalSupport)]
-public class NIPXIe6555DisplayInfo : ICatalogMetadataAddendum<NIPXIe6555CatalogItem>, ICatalogMetadataAddendum
+public class NIPXIe6555DisplayInfo : ICatalogMetadataAddendum<NIPXIe6555CatalogItem>
 {
 }
 
@@ -123,7 +123,7 @@ public class NIPXIe6555DisplayInfo : ICatalogMetadataAddendum<NIPXIe6555CatalogI
 [WithDiagramIconsMetadata(SearchIconPath = "pack://application:,,,/NationalInstruments.HighSpeedDigital.SystemDesign.Plugin;component/Resources/NineGridImages/HsdioModule_40x40.xml", PartsViewIconPath = "pack://application:,,,/NationalInstruments.HighSpeedDigital.SystemDesign.Plugin;component/Resources/NineGridImages/HsdioModule_24x24.xml", IconViewIconPath = "pack://application:,,,/NationalInstruments.HighSpeedDigital.SystemDesign.Plugin;component/Resources/NineGridImages/HsdioModule_40x40.xml")]
 [WithContextHelpMetadata("PXIe-6556", "Model")]
 [PartMetadata("RequiredFeatureToggle", HighSpeedDigitalFeatureToggles.HighSpeedDigitalSupport)]
-public class NIPXIe6556DisplayInfo : ICatalogMetadataAddendum<NIPXIe6556CatalogItem>, ICatalogMetadataAddendum
+public class NIPXIe6556DisplayInfo : ICatalogMetadataAddendum<NIPXIe6556CatalogItem>
 {
 }
 
